@@ -411,6 +411,7 @@ namespace MovieThumb
             this.combSaveDirectory.Name = "combSaveDirectory";
             this.combSaveDirectory.Size = new System.Drawing.Size(260, 21);
             this.combSaveDirectory.TabIndex = 21;
+            this.combSaveDirectory.SelectedIndexChanged += new System.EventHandler(this.comboBox1_SelectedIndexChanged);
             // 
             // label8
             // 

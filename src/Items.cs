@@ -1,0 +1,11 @@
+using System.Collections.Generic;
+
+namespace MovieThumb
+{
+    /// <summary>
+    /// The results of one search.
+    /// </summary>
+    public class Items : List<Item>
+    {
+    }
+}
