@@ -359,10 +359,10 @@ namespace MovieThumb
 
                     foreach (Item item1  in results)
                     {
-                        // Each box is added through BeginInvoke, so AddBox starts on a pool thread
-                        // and marshals itself back to the UI thread.
+                        // Each box is queued through the form's BeginInvoke, so the boxes are added
+                        // on the UI thread, in this order, once its message loop runs.
                         DelegateAddBox del = new DelegateAddBox(AddBox);
-                        del.BeginInvoke(item1, null, null);
+                        BeginInvoke(del, item1);
                     }
 
                 }
