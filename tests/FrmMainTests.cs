@@ -24,6 +24,7 @@ namespace MovieThumb.Tests
         private readonly List<string> _dialogs = new List<string>();
         private System.Windows.Forms.Timer _answerer;
         private string _answer;
+        private string _typed;
         private frmMain _form;
         private string _videos;
 
@@ -46,6 +47,7 @@ namespace MovieThumb.Tests
             Directory.CreateDirectory(_videos);
             _dialogs.Clear();
             _answer = "OK";
+            _typed = null;
             _answerer = new System.Windows.Forms.Timer { Interval = 100 };
             _answerer.Tick += AnswerDialogs;
             _answerer.Start();
@@ -145,8 +147,9 @@ namespace MovieThumb.Tests
         }
 
         /// <summary>
-        /// Answers every dialog that opens with the button named by _answer (or closes it), and
-        /// records its text, so that no test waits on a dialog.
+        /// Answers every dialog that opens with the button named by _answer (or closes it), after
+        /// typing _typed into its editable combos, and records its text, so that no test waits on
+        /// a dialog.
         /// </summary>
         private void AnswerDialogs(object sender, EventArgs e)
         {
@@ -154,7 +157,9 @@ namespace MovieThumb.Tests
             {
                 FieldInfo text = dialog.GetType().GetField("msgbox_text", BindingFlags.Instance | BindingFlags.NonPublic);
                 _dialogs.Add(text != null ? (string)text.GetValue(dialog) : dialog.Text);
-                Button button = Buttons(dialog).FirstOrDefault(b => b.Text.Replace("&", "") == _answer);
+                foreach (ComboBox combo in All<ComboBox>(dialog).Where(c => _typed != null && c.DropDownStyle == ComboBoxStyle.DropDown))
+                    combo.Text = _typed;
+                Button button = All<Button>(dialog).FirstOrDefault(b => b.Text.Replace("&", "") == _answer);
                 if (button != null)
                     button.PerformClick();
                 else
@@ -162,9 +167,9 @@ namespace MovieThumb.Tests
             }
         }
 
-        private static IEnumerable<Button> Buttons(Control parent)
+        private static IEnumerable<T> All<T>(Control parent)
         {
-            return parent.Controls.OfType<Button>().Concat(parent.Controls.Cast<Control>().SelectMany(Buttons));
+            return parent.Controls.OfType<T>().Concat(parent.Controls.Cast<Control>().SelectMany(All<T>));
         }
         #endregion
 
@@ -211,6 +216,24 @@ namespace MovieThumb.Tests
             only.PerformClick();
             Assert.IsTrue(only.Checked);
             CollectionAssert.AreEqual(new[] { "no cover" },
+                                      Find<ComboBox>("combFiles").Items.Cast<ComboBoxItem>().Select(i => i.Name));
+        }
+
+        [Test]
+        public void OpenDirectoryAndOpenVideoFileListTheChosenVideos()
+        {
+            Video("sample_movie.avi");
+            Video("My_Movie.720p.x264.avi");
+            Open();
+            Properties.Settings.Default.LastDirectoryUsed = _videos;
+
+            Menu("mnuOpenDirectory").PerformClick();
+            Assert.AreEqual(2, Find<ComboBox>("combFiles").Items.Count);
+
+            _answer = "Open";
+            _typed = Path.Combine(_videos, "sample_movie.avi");
+            Menu("mnuOpenVideoFile").PerformClick();
+            CollectionAssert.AreEqual(new[] { "sample movie" },
                                       Find<ComboBox>("combFiles").Items.Cast<ComboBoxItem>().Select(i => i.Name));
         }
 
@@ -333,8 +356,12 @@ namespace MovieThumb.Tests
             string chosen = Directory.CreateDirectory(Path.Combine(_videos, "covers")).FullName;
             Open(Video("sample_movie.avi"));
             Properties.Settings.Default.LastDirectoryUsed = chosen;
+            Find<TextBox>("txtSearch").Text = "sample movie front";
+
+            // Choosing the folder selects it in the combo, which runs the search again.
             Find<Button>("btnBrowseFolder").PerformClick();
             Pump();
+            Assert.AreEqual("sample movie dvd front", Boxes().Single().Title);
             CheckBoxOf(Boxes()[0]).Checked = true;
 
             Find<Button>("btnSave").PerformClick();

@@ -1,3 +1,6 @@
+using System;
+using System.Threading;
+
 namespace MovieThumb.WebServiceVersion
 {
     /// <summary>
@@ -22,12 +25,31 @@ namespace MovieThumb.WebServiceVersion
 
         public int GetVersion(string applicationName)
         {
-            return base.Channel.GetVersion(applicationName);
+            return WithoutSynchronizationContext(() => this.Channel.GetVersion(applicationName));
         }
 
         public string GetVersionString(string applicationName)
         {
-            return base.Channel.GetVersionString(applicationName);
+            return WithoutSynchronizationContext(() => this.Channel.GetVersionString(applicationName));
+        }
+
+        /// <summary>
+        /// Mono's channel at times completes a call through the caller's SynchronizationContext;
+        /// on the UI thread, which is blocked in the call, the answer then waits until the send
+        /// timeout. The calls are therefore made without one.
+        /// </summary>
+        private static T WithoutSynchronizationContext<T>(Func<T> call)
+        {
+            SynchronizationContext context = SynchronizationContext.Current;
+            SynchronizationContext.SetSynchronizationContext(null);
+            try
+            {
+                return call();
+            }
+            finally
+            {
+                SynchronizationContext.SetSynchronizationContext(context);
+            }
         }
     }
 }
