@@ -44,13 +44,13 @@ def pictures(safe_off):
                   if name.lower().endswith(".png"))
 
 
-def search(args):
-    query = words(args.get("q", ""))
+def search(query, args):
     found = []
     for rel in pictures(args.get("safe") == "off"):
         name = os.path.basename(rel)[:-4]
         width, height = png_size(os.path.join(FOLDER, rel))
-        if all(w in words(name) for w in query) and args.get("imgsz", size_class(width, height)) == size_class(width, height):
+        size = size_class(width, height)
+        if set(query) <= set(words(name)) and args.get("imgsz", size) == size:
             found.append((rel, name, width, height))
     return found
 
@@ -68,9 +68,10 @@ class Handler(BaseHTTPRequestHandler):
             self.send_error(404)
 
     def results(self, args):
-        if not words(args.get("q", "")):
+        query = words(args.get("q", ""))
+        if not query:
             return '{"responseData": null, "responseDetails": "invalid query", "responseStatus": 400}'
-        found = search(args)
+        found = search(query, args)
         start = int(args.get("start", "0"))
         if start >= len(found):
             return '{"responseData": null, "responseDetails": "out of range start", "responseStatus": 400}'
