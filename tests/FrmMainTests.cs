@@ -129,6 +129,16 @@ namespace MovieThumb.Tests
                 .SelectMany(m => m.DropDownItems.OfType<ToolStripMenuItem>()).Single(m => m.Name == name);
         }
 
+        private string Status()
+        {
+            return Find<StatusStrip>("statusStrip1").Items["statusLabel"].Text;
+        }
+
+        private IEnumerable<string> FileNames()
+        {
+            return Find<ComboBox>("combFiles").Items.Cast<ComboBoxItem>().Select(i => i.Name);
+        }
+
         private List<Box> Boxes()
         {
             return Find<FlowLayoutPanel>("pnlPics").Controls.Cast<Box>().ToList();
@@ -184,9 +194,7 @@ namespace MovieThumb.Tests
 
             Open(_videos);
 
-            ComboBox files = Find<ComboBox>("combFiles");
-            CollectionAssert.AreEquivalent(new[] { "my movie", "other film " },
-                                           files.Items.Cast<ComboBoxItem>().Select(i => i.Name));
+            CollectionAssert.AreEquivalent(new[] { "my movie", "other film " }, FileNames());
             Assert.AreEqual("Files found: (2)", Find<Label>("lblFilesFound").Text);
         }
 
@@ -215,8 +223,7 @@ namespace MovieThumb.Tests
 
             only.PerformClick();
             Assert.IsTrue(only.Checked);
-            CollectionAssert.AreEqual(new[] { "no cover" },
-                                      Find<ComboBox>("combFiles").Items.Cast<ComboBoxItem>().Select(i => i.Name));
+            CollectionAssert.AreEqual(new[] { "no cover" }, FileNames());
         }
 
         [Test]
@@ -233,8 +240,7 @@ namespace MovieThumb.Tests
             _answer = "Open";
             _typed = Path.Combine(_videos, "sample_movie.avi");
             Menu("mnuOpenVideoFile").PerformClick();
-            CollectionAssert.AreEqual(new[] { "sample movie" },
-                                      Find<ComboBox>("combFiles").Items.Cast<ComboBoxItem>().Select(i => i.Name));
+            CollectionAssert.AreEqual(new[] { "sample movie" }, FileNames());
         }
 
         [Test]
@@ -275,7 +281,7 @@ namespace MovieThumb.Tests
             CollectionAssert.AreEqual(new[] { "W:640 - H:900", "W:300 - H:420", "W:120 - H:170" },
                                       Boxes().Select(b => b.SizeInfo));
             Assert.AreEqual("sample movie dvd poster", Boxes()[0].Title);
-            Assert.AreEqual("3 pictures found", _form.Controls.OfType<StatusStrip>().Single().Items["statusLabel"].Text);
+            Assert.AreEqual("3 pictures found", Status());
         }
 
         [Test]
@@ -426,7 +432,7 @@ namespace MovieThumb.Tests
             }
 
             Assert.IsEmpty(_dialogs);
-            Assert.AreEqual("", _form.Controls.OfType<StatusStrip>().Single().Items["statusLabel"].Text);
+            Assert.AreEqual("", Status());
         }
     }
 }
