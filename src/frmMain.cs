@@ -169,11 +169,9 @@ namespace MovieThumb
                     FileInfo file = new FileInfo(filename);
 
 
-                    // The equality test only treats a path as a directory when its attributes are
-                    // exactly Directory or ReadOnly|Directory; any other mix goes to the
-                    // single-file branch.
-                    if (file.Attributes == FileAttributes.Directory ||
-                        file.Attributes == (FileAttributes.ReadOnly | FileAttributes.Directory))
+                    // A path is scanned as a directory whatever its other attributes (ReadOnly,
+                    // Hidden, Archive ...); anything else goes to the single-file branch.
+                    if (Directory.Exists(file.FullName))
                     {
                         foreach (
                             String curFile in Directory.GetFiles(filename))

@@ -199,6 +199,17 @@ namespace MovieThumb.Tests
         }
 
         [Test]
+        public void AFolderWithAnotherAttributeIsStillOpenedAsAFolder()
+        {
+            string hidden = Directory.CreateDirectory(Path.Combine(_videos, ".hidden")).FullName;
+            File.WriteAllText(Path.Combine(hidden, "sample_movie.avi"), "");
+
+            Open(hidden);
+
+            CollectionAssert.AreEqual(new[] { "sample movie" }, FileNames());
+        }
+
+        [Test]
         public void StartedWithFilesListsOnlyTheSupportedOnes()
         {
             Open(Video("a_movie.mp4"), Video("cover.png"));
