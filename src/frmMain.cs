@@ -579,7 +579,7 @@ namespace MovieThumb
             }
             
             
-            // Only a selected folder entry sets customDestination; a typed path leaves it null.
+            // A selected folder entry or a typed path sets customDestination.
             if (combSaveDirectory.SelectedItem != null && ((ComboBoxItem)combSaveDirectory.SelectedItem).Id != null && Directory.Exists(combSaveDirectory.Text))
             {
                 customDestination = ((ComboBoxItem)combSaveDirectory.SelectedItem).Id;
@@ -587,6 +587,10 @@ namespace MovieThumb
             else if (combSaveDirectory.SelectedItem != null && ((ComboBoxItem)combSaveDirectory.SelectedItem).Id == null && txtSearch.Tag == null)
             {
                 customDestination = Properties.Settings.Default.LastDirectoryUsed;
+            }
+            else if (combSaveDirectory.SelectedItem == null)
+            {
+                customDestination = combSaveDirectory.Text;
             }
 
             // Width and height must be filled in; they are parsed with Convert.ToInt32 inside the

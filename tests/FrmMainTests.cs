@@ -368,7 +368,7 @@ namespace MovieThumb.Tests
         }
 
         [Test]
-        public void SaveWritesIntoTheFolderChosenWithTheFolderButton()
+        public void SaveWritesIntoTheFolderChosenWithTheFolderButtonOrTyped()
         {
             string chosen = Directory.CreateDirectory(Path.Combine(_videos, "covers")).FullName;
             Open(Video("sample_movie.avi"));
@@ -384,6 +384,16 @@ namespace MovieThumb.Tests
             Find<Button>("btnSave").PerformClick();
 
             Assert.IsTrue(File.Exists(Path.Combine(chosen, "sample_movie.jpg")));
+            Assert.IsFalse(File.Exists(Path.Combine(_videos, "sample_movie.jpg")));
+
+            // A path typed into the combo clears its selection.
+            string typed = Directory.CreateDirectory(Path.Combine(_videos, "typed")).FullName;
+            Find<ComboBox>("combSaveDirectory").SelectedIndex = -1;
+            Find<ComboBox>("combSaveDirectory").Text = typed;
+            Pump();
+            CheckBoxOf(Boxes()[0]).Checked = true;
+            Find<Button>("btnSave").PerformClick();
+            Assert.IsTrue(File.Exists(Path.Combine(typed, "sample_movie.jpg")));
             Assert.IsFalse(File.Exists(Path.Combine(_videos, "sample_movie.jpg")));
         }
 
