@@ -814,9 +814,14 @@ namespace MovieThumb
 
         private void mnuPopcornHour_Click(object sender, EventArgs e)
         {
-            // Width and height are parsed here without a check, so text that is not a number
-            // raises an exception from Convert.ToInt32.
-            using (frmPopcorn frm = new frmPopcorn(Convert.ToInt32(txtResizeWidth.Text), Convert.ToInt32(txtResizeHeight.Text), lblColor.BackColor))
+            // Width and height must be numbers, as for Save.
+            int width, height;
+            if (!Int32.TryParse(txtResizeWidth.Text, out width) || !Int32.TryParse(txtResizeHeight.Text, out height))
+            {
+                MessageBox.Show(this, "Please set a correct Width and Height for Resizing!", "Popcorn Hour", MessageBoxButtons.OK, MessageBoxIcon.Warning);
+                return;
+            }
+            using (frmPopcorn frm = new frmPopcorn(width, height, lblColor.BackColor))
             {
                 frm.ShowDialog();
             }

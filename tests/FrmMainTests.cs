@@ -420,6 +420,19 @@ namespace MovieThumb.Tests
         }
 
         [Test]
+        public void PopcornHourShowsTheSizeAndWarnsWhenItIsNotANumber()
+        {
+            Open();
+            Find<TextBox>("txtResizeWidth").Text = "300";
+            Find<TextBox>("txtResizeHeight").Text = "400";
+            Menu("mnuPopcornHour").PerformClick();
+            Find<TextBox>("txtResizeWidth").Text = "wide";
+            Menu("mnuPopcornHour").PerformClick();
+
+            CollectionAssert.AreEqual(new[] { "Popcorn Hour", "Please set a correct Width and Height for Resizing!" }, _dialogs);
+        }
+
+        [Test]
         public void AHigherVersionOnTheServiceAsksToDownloadIt()
         {
             Process service = StartStub(8082, "versionservice.py", "MovieThumb=1.1.0.0");
