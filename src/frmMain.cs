@@ -462,9 +462,9 @@ namespace MovieThumb
                                 allItems.Add(item);
                             }
 
-                            // The bar grows by 100 whenever its value passes the maximum, so
+                            // The bar grows by 100 whenever its value reaches the maximum, so
                             // Increment never needs a fixed total.
-                            if (progressBar1.Value > progressBar1.Maximum)
+                            if (progressBar1.Value >= progressBar1.Maximum)
                                 progressBar1.Maximum += 100;
 
                             statusLabel.Text = allItems.Count + " pictures found...";
@@ -635,12 +635,13 @@ namespace MovieThumb
                     }
 
                     PictureBox pictureBox = new PictureBox();
+                    Image img = null;
                     try
                     {
                         // The full-size picture is loaded from its URL here; the box only showed
                         // the thumbnail.
                         pictureBox.Load(item.Item.Url);
-                        Image img = Common.ResizeBitmap(pictureBox.Image, Convert.ToInt32(txtResizeWidth.Text),
+                        img = Common.ResizeBitmap(pictureBox.Image, Convert.ToInt32(txtResizeWidth.Text),
                                                                 Convert.ToInt32(txtResizeHeight.Text), lblColor.BackColor);
                         if (txtSearch.Tag != null)
                         {
@@ -669,8 +670,6 @@ namespace MovieThumb
                                 counter++;
                             }
                             img.Save(fileName2 + ".jpg", myImageCodecInfo, myEncoderParameters);
-                            
-                            img.Dispose();
 
                         }
                         else
@@ -703,6 +702,8 @@ namespace MovieThumb
                     {
                         MessageBox.Show(this, ex.Message, "Error", MessageBoxButtons.OK, MessageBoxIcon.Error);
                     }
+                    if (img != null)
+                        img.Dispose();
                     pictureBox.Dispose();
                     break;
                 }
@@ -829,7 +830,16 @@ namespace MovieThumb
 
         private void btnDebug_Click(object sender, EventArgs e)
         {
-            // Clear removes the boxes without disposing them or unhooking their check event.
+            // As in btnGo_Click, the boxes are unhooked from the check event and disposed.
+            while (pnlPics.Controls.Count > 0)
+            {
+                var item = (Box)pnlPics.Controls[pnlPics.Controls.Count - 1];
+                pnlPics.Controls.Remove(item);
+
+                item.EventCheckedBoxChanged -= box_EventCheckedBoxChanged;
+
+                item.Dispose();
+            }
             pnlPics.Controls.Clear();
             statusLabel.Text = "";
             Items allItems = new Items();
