@@ -840,7 +840,6 @@ namespace MovieThumb
 
                 item.Dispose();
             }
-            pnlPics.Controls.Clear();
             statusLabel.Text = "";
             Items allItems = new Items();
 
