@@ -411,7 +411,7 @@ namespace MovieThumb
             this.combSaveDirectory.Name = "combSaveDirectory";
             this.combSaveDirectory.Size = new System.Drawing.Size(260, 21);
             this.combSaveDirectory.TabIndex = 21;
-            this.combSaveDirectory.SelectedIndexChanged += new System.EventHandler(this.comboBox1_SelectedIndexChanged);
+            this.combSaveDirectory.SelectedIndexChanged += new System.EventHandler(this.combSaveDirectory_SelectedIndexChanged);
             // 
             // label8
             // 

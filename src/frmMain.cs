@@ -523,8 +523,8 @@ namespace MovieThumb
             
             LoadFiles(_savedArgs, false);
 
-            // The flag tells comboBox1_SelectedIndexChanged not to start a search while the save
-            // directory list is being filled.
+            // The flag tells combSaveDirectory_SelectedIndexChanged not to start a search while the
+            // save directory list is being filled.
             _populating = true;
             // The first entry has a null Id; btnSave_Click reads a null Id as "save beside the
             // video".
@@ -785,7 +785,7 @@ namespace MovieThumb
             mnuQuit.PerformClick();
         }
 
-        private void comboBox1_SelectedIndexChanged(object sender, EventArgs e)
+        private void combSaveDirectory_SelectedIndexChanged(object sender, EventArgs e)
         {
             if(!_populating)
                 btnGo.PerformClick();
