@@ -73,7 +73,7 @@ namespace MovieThumb
             {
                 WebServiceVersion.WebServiceVersionSoapClient ws = new WebServiceVersion.WebServiceVersionSoapClient();
                 int version = ws.GetVersion("MovieThumb");
-                string version2 = ws.GetVersionString("MovieThumb");
+                string versionString = ws.GetVersionString("MovieThumb");
 
 
                 // A result of -1 from the service means no version is known, so no prompt is
@@ -88,7 +88,7 @@ namespace MovieThumb
                             "A new version is available on Web! Version: ##VERSION## Would you like to download it?";
 
                         DialogResult result =
-                            MessageBox.Show(this, message.Replace("##VERSION##", version2), "Update",
+                            MessageBox.Show(this, message.Replace("##VERSION##", versionString), "Update",
                                             MessageBoxButtons.YesNo, MessageBoxIcon.Asterisk,
                                             MessageBoxDefaultButton.Button2);
 
