@@ -359,8 +359,7 @@ namespace MovieThumb
                     {
                         // Each box is queued through the form's BeginInvoke, so the boxes are added
                         // on the UI thread, in this order, once its message loop runs.
-                        DelegateAddBox del = new DelegateAddBox(AddBox);
-                        BeginInvoke(del, item1);
+                        BeginInvoke(new DelegateAddBox(AddBox), item1);
                     }
 
                 }
