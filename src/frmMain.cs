@@ -295,17 +295,7 @@ namespace MovieThumb
 
         private void btnGo_Click(object sender, EventArgs e)
         {
-            // Boxes are removed from the end, unhooked from the check event and disposed, so old
-            // boxes neither stay in memory nor react to checks.
-            while (pnlPics.Controls.Count > 0)
-            {
-                var item = (Box)pnlPics.Controls[pnlPics.Controls.Count - 1];
-                pnlPics.Controls.Remove(item);
-
-                item.EventCheckedBoxChanged -= box_EventCheckedBoxChanged;
-
-                item.Dispose();
-            }
+            RemoveBoxes();
 
             // GetSources runs on the UI thread, so the wait cursor is the only feedback besides
             // the status strip updates.
@@ -329,6 +319,23 @@ namespace MovieThumb
 
             Cursor.Current = Cursors.Default;
 
+        }
+
+        /// <summary>
+        /// Boxes are removed from the end, unhooked from the check event and disposed, so old
+        /// boxes neither stay in memory nor react to checks.
+        /// </summary>
+        private void RemoveBoxes()
+        {
+            while (pnlPics.Controls.Count > 0)
+            {
+                var item = (Box)pnlPics.Controls[pnlPics.Controls.Count - 1];
+                pnlPics.Controls.Remove(item);
+
+                item.EventCheckedBoxChanged -= box_EventCheckedBoxChanged;
+
+                item.Dispose();
+            }
         }
 
         /// <summary>
@@ -829,16 +836,7 @@ namespace MovieThumb
 
         private void btnDebug_Click(object sender, EventArgs e)
         {
-            // As in btnGo_Click, the boxes are unhooked from the check event and disposed.
-            while (pnlPics.Controls.Count > 0)
-            {
-                var item = (Box)pnlPics.Controls[pnlPics.Controls.Count - 1];
-                pnlPics.Controls.Remove(item);
-
-                item.EventCheckedBoxChanged -= box_EventCheckedBoxChanged;
-
-                item.Dispose();
-            }
+            RemoveBoxes();
             statusLabel.Text = "";
             Items allItems = new Items();
 
